@@ -66,7 +66,7 @@ public partial class Plat_RegisterDetail : System.Web.UI.Page, System.Web.Sessio
 	{
 		if (!IsPostBack)
 		{
-			if (!B_User_Plat.IsAdmin())
+			if (B_User_Plat.IsAdmin())
 			{
 				admin_div.Visible = true;
 			}
@@ -126,10 +126,10 @@ public partial class Plat_RegisterDetail : System.Web.UI.Page, System.Web.Sessio
 	protected void AdminSave_Btn_Click(object sender, EventArgs e)
 	{
 		userMod = userBll.SelReturnModel(UserID);
-		userMod.UserName = UserName_T.Text;
-		userMod.TrueName = TrueName_T.Text;
-		userMod.Post = Post_T.Text;
-		userMod.Mobile = Mobile_T.Text;
+		userMod.UserName = UserName_T2.Text;
+		userMod.TrueName = TrueName_T2.Text;
+		userMod.Post = Post_T2.Text;
+		userMod.Mobile = Mobile_T2.Text;
 		userMod.UserFace = pre_img.ImageUrl;
 		if (userBll.UpdateByID(userMod))
 		{

@@ -1,0 +1,1 @@
+<%@ Page Language="C#" Src="Default.aspx.cs" Inherits="Plat_Default" %>
