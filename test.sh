@@ -11,11 +11,10 @@ get user Default.aspx
 ok home '[[ $R == *"302 Found"* && $R == *"Location: /Plat/Blog/"* ]]'
 get user RegisterDetail.aspx
 ok "own view" '[[ $R == *"value=\"张三\""* && $R == *Save_Btn* && $R != *UserName_T2* ]]'
-get user "RegisterDetail.aspx?id="
-ok "empty id" '[[ $R == *"value=\"张三\""* && $R == *Save_Btn* ]]'
 get user "RegisterDetail.aspx?id=1"
 ok "other read-only" '[[ $R == *"value=\"管理员\""* && $R == *ReadOnly=\"true\"* && $R != *Save_Btn* && $R != *UserName_T2* ]]'
-get user RegisterDetail.aspx
+get user "RegisterDetail.aspx?id="
+ok "empty id" '[[ $R == *"value=\"张三\""* && $R == *Save_Btn* ]]'
 post user RegisterDetail.aspx -F TrueName_T=李四 -F Mobile_T=13900000002 -F Save_Btn=保存
 get user RegisterDetail.aspx
 ok "own edit" '[[ $R == *"value=\"李四\""* && $R == *"value=\"13900000002\""* ]]'
