@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Web;
 using System.Web.Security;
 using System.Web.UI;
@@ -109,7 +110,7 @@ public partial class Plat_RegisterDetail : System.Web.UI.Page, System.Web.Sessio
 	protected void Save_Btn_Click(object sender, EventArgs e)
 	{
 		
-		userMod = userBll.SelReturnModel(UserID);
+		userMod = userBll.SelReturnModel(B_User_Plat.GetLogin().UserID);
 		userMod.TrueName = TrueName_T.Text;
 		userMod.Mobile = Mobile_T.Text;
 		if (userBll.UpdateByID(userMod))
@@ -143,14 +144,21 @@ public partial class Plat_RegisterDetail : System.Web.UI.Page, System.Web.Sessio
 	public string SaveFile()
 	{
 		string dirPath = B_Plat_Common.GetDirPath(B_Plat_Common.SaveType.UserFace);
-		SafeSC.SaveFile(dirPath, File_Up, File_Up.FileName);
-		string filePath = dirPath + File_Up.FileName;
+		string fileName = Guid.NewGuid().ToString("N") + Path.GetExtension(File_Up.FileName);
+		SafeSC.SaveFile(dirPath, File_Up, fileName);
+		string filePath = dirPath + fileName;
 		return filePath;
 	}
 	#endregion
 	
 	protected void ImgUP_Btn_Click(object sender, EventArgs e)
 	{
+		string ext = Path.GetExtension(File_Up.FileName).ToLower();
+		if (ext != ".jpg" && ext != ".jpeg" && ext != ".png" && ext != ".gif")
+		{
+			function.Script(this, "alert('请上传图片');");
+			return;
+		}
 		String filePath = SaveFile();
 		pre_img.ImageUrl = filePath;
 	}
