@@ -146,8 +146,7 @@ public partial class Plat_RegisterDetail : System.Web.UI.Page, System.Web.Sessio
 		string dirPath = B_Plat_Common.GetDirPath(B_Plat_Common.SaveType.UserFace);
 		string fileName = Guid.NewGuid().ToString("N") + Path.GetExtension(File_Up.FileName);
 		SafeSC.SaveFile(dirPath, File_Up, fileName);
-		string filePath = dirPath + fileName;
-		return filePath;
+		return dirPath + fileName;
 	}
 	#endregion
 	
@@ -159,7 +158,6 @@ public partial class Plat_RegisterDetail : System.Web.UI.Page, System.Web.Sessio
 			function.Script(this, "alert('请上传图片');");
 			return;
 		}
-		String filePath = SaveFile();
-		pre_img.ImageUrl = filePath;
+		pre_img.ImageUrl = SaveFile();
 	}
 }
